@@ -1,0 +1,29 @@
+using Autodesk.Revit.DB;
+
+using System.Collections.Generic;
+
+namespace TalreRio.Geometry
+{
+  #region LineComparer 
+
+  public class LineComparer : IEqualityComparer<Line>
+  {
+    public bool Equals(Line x, Line y)
+    {
+      return LineUtils.AreLinesEqual(x, y);
+    }
+    public int GetHashCode(Line obj)
+    {
+      try
+      {
+        return
+          (CurveUtils.GetEndPoint(obj, 0).ToString() +
+          CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+      }
+      catch { }
+      return obj.GetHashCode();
+    }
+  }
+  
+  #endregion // LineComparer
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Drawing;
+
+namespace TalreRio.Utilities.ColorUtilities
+{
+   public class ColorRGB
+    {
+        public byte R;
+        public byte G;
+        public byte B;
+        public byte A;
+        public ColorRGB()
+        {
+            R = 255; G = 255; B = 255; A = 255;
+        }
+        public ColorRGB(Color value)
+        {
+            R = value.R;
+            G = value.G;
+            B = value.B;
+            A = value.A;
+        }
+        public static implicit operator Color(ColorRGB rgb)
+        {
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
+        }
+        public static explicit operator ColorRGB(Color c)
+        {
+            return new ColorRGB(c);
+        }
+
+        public static ColorRGB FromHSL(double H, double S, double L)
+        {
+            return FromHSLA(H, S, L, 1);
+        }
+        public static ColorRGB FromHSLA(double H, double S, double L, double A)
+        {
+            if (A > 1)
+            {
+                A = 1;
+            }
+
+            double r = L;  //default to gray
+            double g = L;
+            double b = L;
+            double v = (L <= 0.5) ? (L * (1.0 + S)) : (L + S - L * S);
+            if (v > 0)
+            {
+                double m = L + L - v;
+                double sv = (v - m) / v;
+                H *= 6.0;
+
+                int sextant = (int)H;  // get the integer part
+                double f = H - sextant; // get the decimal part
+                double vsf = v * sv * f;
+                double mid1 = m + vsf;
+                double mid2 = v - vsf;
+
+                switch (sextant)
+                {
+                    case 0:
+                        r = v;
+                        g = mid1;
+                        b = m;
+                        break;
+                    case 1:
+                        r = mid2;
+                        g = v;
+                        b = m;
+                        break;
+                    case 2:
+                        r = m;
+                        g = v;
+                        b = mid1;
+                        break;
+                    case 3:
+                        r = m;
+                        g = mid2;
+                        b = v;
+                        break;
+                    case 4:
+                        r = mid1;
+                        g = m;
+                        b = v;
+                        break;
+                    case 5:
+                        r = v;
+                        g = m;
+                        b = mid2;
+                        break;
+                }
+            }
+            return new ColorRGB
+            {
+                R = Convert.ToByte(r * 255.0f),
+                G = Convert.ToByte(g * 255.0f),
+                B = Convert.ToByte(b * 255.0f),
+                A = Convert.ToByte(A * 255.0f)
+            };
+
+        }
+
+        public float H
+        {
+            get { return ((Color)this).GetHue() / 360f; }
+        }
+        public float S
+        {
+            get { return ((Color)this).GetSaturation(); }
+        }
+        public float L
+        {
+            get { return ((Color)this).GetBrightness(); }
+        }
+    }
+}

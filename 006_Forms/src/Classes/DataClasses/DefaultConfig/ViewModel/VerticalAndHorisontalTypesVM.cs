@@ -1,0 +1,19 @@
+using TalreRio.Revit.FramingExtensions4D.Forms.RP;
+
+namespace TalreRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel
+{
+    public class VerticalAndHorizontalTypesVM
+    {
+        public TypeSettingsVM VerticalElementsSettings { get; set; }
+        public TypeSettingsVM HorizontalElementsSettings { get; set; }
+    }
+
+    public class TypeSettingsVM
+    {
+        public RuleParameterExtended SelectedType { get; set; }
+        public RuleParameterExtended Width { get; set; }
+        public RuleParameterExtended Depth { get; set; }
+        public RuleParameterExtended DepthByLayer { get; set; }
+        public RuleParameterExtended UseForAll { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Text;
+using TalreRio.CommonControls.UI.TreeConfiguration.Classes;
+using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
+using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Add;
+using System.Xml.Serialization;
+
+namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class CncNailingTab : MouseMoveChangeImageTabBase
+    {
+        public CncNailingTab()
+        {
+            this.TAG = "CncNailingTab";
+            this.DisplayName = TalreRio.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionSheathingCncNailing", "");
+            this.GroupBoxDisplayName = TalreRio.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionSheathingCncNailing", "");
+            this.BaseImagePath = @"pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            this.BaseImageName = "CNC_Nailing_Tab1";
+            SetDefaultImages();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Text;
+using TalreRio.CommonControls.UI.TreeConfiguration.Classes;
+using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
+using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Add;
+using System.Xml.Serialization;
+using TalreRio.Revit.FramingExtensions4D.Classes;
+
+namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class ExteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        public ExteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            this.TAG = "ExteriorSheatingNailingTab";
+            this.DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            this.GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+            this.BaseImagePath = @"pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            this.BaseImageName = "CNC_Nailing_Tab1";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {}
+    }
+}

@@ -1,0 +1,26 @@
+using System.Text;
+using TalreRio.CommonControls.UI.TreeConfiguration.Classes;
+using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
+using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Add;
+using System.Xml.Serialization;
+
+namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class MembraneNailingConfigTab : MouseMoveChangeImageTabBase
+    {
+        public MembraneNailingConfigTab()
+        {
+            this.TAG = "MembraneNailingConfigTab";
+            this.DisplayName = TalreRio.Revit.FramingExtensions4D.Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionMembraneNailing", "Membrane Nailing");
+            this.BaseImagePath = @"pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            this.BaseImageName = "MembraneNailing_Tab";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
+using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
+using TalreRio.Wpf.Controls;
+using TalreRio.Wpf.Extensions.Base;
+using TalreRio.CompoundStructureExtensions;
+using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Configs;
+using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Library;
+using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using TalreRio.Revit.Extensions;
+using TestStack.White.UIItems;
+using static TalreRio.Geometry.Objects.Sheating.SpecialLayoutV1;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.FramingDimensioning;
+using TalreRio.Revit.FramingExtensions4D.Classes;
+
+namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared
+{
+    public class SplitSettingsTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SplitSettingsTabProvider():base()
+        {
+            this.TAG = "SplitSettingsTab";
+            this.DisplayName = FramingLocalizationUtils.GetString("globalCaptionSpecialLayout", "Special Layout");
+            this.BaseImagePath = @"pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
+            this.BaseImageName = "Sheathing_LayoutTree_Tab2";
+            SetDefaultImages();
+        }
+
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
+using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
+using TalreRio.Wpf.Controls;
+using TalreRio.Wpf.Extensions.Base;
+using TalreRio.CompoundStructureExtensions;
+using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Configs;
+using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Library;
+using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using TalreRio.Revit.Extensions;
+using TestStack.White.UIItems;
+
+namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
+{
+    public class SheatingDimensionsTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SheatingDimensionsTabProvider()
+        {
+            this.TAG = "SheathingDimensionsTree_Tab1";
+            this.DisplayName = Ac.Mui.Localization.GetString("globalCaptionSheatingDimensions");
+            this.BaseImagePath = @"pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheatingDimensions\";
+            this.BaseImageName = "SheathingDimensionsTree_Tab1";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {}
+    }
+}

@@ -1,0 +1,18 @@
+using TalreRio.Revit.FramingExtensions4D.StockUtilities;
+using TalreRio.Wpf.Controls;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectItemsWithCombobox.xaml
+    /// </summary>
+    public partial class MultiSelectItemsWithCombobox : UserControl
+    {
+        public MultiSelectItemsWithCombobox()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using TalreRio.Revit.FramingExtensions4D.Classes.Library.ViewModel;
+using System.Windows;
+
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectOkCancelWindow.xaml
+    /// </summary>
+    public partial class MultiSelectOkCancelWindow : Window
+    {
+        public MultiSelectOkCancelWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

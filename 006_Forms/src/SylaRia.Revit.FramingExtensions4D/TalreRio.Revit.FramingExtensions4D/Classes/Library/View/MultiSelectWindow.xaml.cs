@@ -1,0 +1,18 @@
+using TalreRio.Revit.FramingExtensions4D.Classes.Library.ViewModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectWindow.xaml
+    /// </summary>
+    public partial class MultiSelectWindow : Window
+    {
+        public MultiSelectWindow( )
+        {
+            Wpf.Preload.Preloader.Load();
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using TalreRio.Revit.FramingExtensions4D.StockUtilities;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectWithNewDelete.xaml
+    /// </summary>
+    public partial class MultiSelectWithNewDelete : UserControl
+    {
+        public MultiSelectWithNewDelete()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Library.View
+{
+    /// <summary>
+    /// Interaction logic for NewAndDeleteButtonControl.xaml
+    /// </summary>
+    public partial class NewAndDeleteButtonControl : UserControl
+    {
+        public NewAndDeleteButtonControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using Autodesk.Revit.DB;
+
+using TalreRio.ElementUtils;
+using TalreRio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
+using TalreRio.Revit.FramingExtensions4D.Resources.ML;
+using TalreRio.WorkshopDrawings.Assembly.Log;
+
+using System;
+using System.Text;
+
+namespace TalreRio.Revit.FramingExtensions4D.Classes.WorkShop
+{
+    public class ViewConfigItem
+    {
+        public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
+        {
+            try
+            {
+                if (view != null && !String.IsNullOrWhiteSpace(viewNamePrefix + name))
+                {
+                    if (tryToSetOtherNameIfFailedToSetPassedOne)
+                    {
+                        String tmpname = name;
+                        String tmpname2 = tmpname;
+                        while (tmpname2.Length > 1 && char.IsDigit(tmpname2[tmpname2.Length - 1]))
+                            tmpname2 = tmpname2.Substring(0, tmpname2.Length - 1);
+                        for (int i = 1; i <= 50; i++)
+                        {
+                            try
+                            {
+                                view.SetViewName(viewNamePrefix + tmpname);
+                                if (view.GetViewName() == viewNamePrefix + tmpname)
+                                    break;
+                                if (tmpname2[tmpname2.Length - 1] != ' ')
+                                    tmpname2 += ' ';
+                                tmpname = tmpname2 + i.ToString();
+                            }
+                            catch { tmpname = name + i.ToString(); }
+                        }
+                    }
+                    else
+                        view.SetViewName(viewNamePrefix + name);
+
+                    if (view.GetViewName() != viewNamePrefix + name)
+                    {
+                        if (addErrorsToLog)
+                            AssemblyErrorLoger.Log(ReportItemType.Fail, view,
+                                    String.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                        return false;
+                    }
+                }
+            }
+            catch { }
+            return true;
+        }
+    }
+}

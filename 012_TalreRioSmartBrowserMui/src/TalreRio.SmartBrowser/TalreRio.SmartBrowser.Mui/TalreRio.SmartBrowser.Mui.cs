@@ -1,0 +1,32 @@
+using Ac.Mui;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace TalreRio.SmartBrowser.Mui;
+
+public static class SmartBrowserMui
+{
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetString(string mlCode, string defaultValue = "")
+    {
+        var result = Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
+        return result;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetString(string name, object[] arguments)
+    {
+        var result = Ac.Mui.Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, null, null, false, false);
+        return result;
+    }
+
+    public static void SetControlsText(Control container)
+    {
+        Ac.Mui.Localization.SetControlsText(container);
+    }
+}
+
+public class SmartBrowserMuiHack
+{
+}
