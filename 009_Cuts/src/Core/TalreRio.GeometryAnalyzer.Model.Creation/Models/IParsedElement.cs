@@ -1,0 +1,5 @@
+namespace TalreRio.GeometryAnalyzer.Models;
+
+public interface IParsedElement
+{
+}

@@ -1,0 +1,16 @@
+// Stand-in for the Revit API (Autodesk.Revit.DB.Structure), which only Revit itself provides.
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralMaterialType
+    {
+        Steel = 1,
+        Wood = 3
+    }
+
+    public class Truss : Element
+    {
+        public Truss(Document document) : base(document)
+        {
+        }
+    }
+}
