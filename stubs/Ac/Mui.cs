@@ -40,11 +40,15 @@ namespace Ac.Mui
 
         public static void SetControlsText(Control container)
         {
-            var assembly = container.GetType().Assembly;
+            SetControlsText(container, container.GetType().Assembly);
+        }
+
+        private static void SetControlsText(Control container, Assembly assembly)
+        {
             foreach (Control control in container.Controls)
             {
                 control.Text = GetString(assembly, control.Name, control.Text, null, false, false);
-                SetControlsText(control);
+                SetControlsText(control, assembly);
             }
         }
 

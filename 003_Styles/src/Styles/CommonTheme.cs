@@ -1,0 +1,6 @@
+namespace TalreRio.Wpf.Styles
+{
+    public class CommonTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace TalreRio.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

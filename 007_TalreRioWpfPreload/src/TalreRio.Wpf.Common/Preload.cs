@@ -1,0 +1,8 @@
+namespace TalreRio.Wpf.Common;
+
+/// <summary>
+/// Created by the WPF preload so that this part is loaded.
+/// </summary>
+public class Preload
+{
+}

@@ -1,0 +1,8 @@
+namespace TalreRio.Wpf.Controls;
+
+/// <summary>
+/// Created by the WPF preload so that this part is loaded.
+/// </summary>
+public class Preload
+{
+}
