@@ -1,5 +1,4 @@
 using TalreRio.ElementExtentions.StorageClasses.CNC.DataClasses;
-using TalreRio.ElementUtils.StorageClasses;
 using Autodesk.Revit.DB.Structure;
 using System.CodeDom;
 using System.Reflection;

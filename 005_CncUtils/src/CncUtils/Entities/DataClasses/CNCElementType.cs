@@ -1,0 +1,6 @@
+namespace TalreRio.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    public enum CNCElementType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TalreRio.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalreRio.Revit.FramingDimensioning.BusinessLogic.Model.Rule
+{
+    public class FilterElementsConfiguration
+    {
+        public PointFaceOrHostBasedFilter FaceOrHostBasedFilter { get; set; }
+    }
+}

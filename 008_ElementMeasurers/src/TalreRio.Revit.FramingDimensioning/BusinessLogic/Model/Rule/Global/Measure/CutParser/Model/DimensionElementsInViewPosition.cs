@@ -1,0 +1,9 @@
+namespace TalreRio.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model
+{
+    public enum DimensionElementsInViewPosition
+    {
+        Front,
+        Back,
+        Side
+    }
+}
