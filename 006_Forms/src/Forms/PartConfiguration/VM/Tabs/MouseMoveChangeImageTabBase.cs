@@ -27,6 +27,10 @@ namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
         }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         public void SetDefaultImages()
         {
             SetSecondaryImage("");

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using TalreRio.CommonControls.UI.CustomControls;
 using TalreRio.CommonControls.UI.TreeConfiguration.Classes;
 using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
+using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace TalreRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -3,7 +3,6 @@ using TalreRio.CommonControls.UI.TreeConfiguration.Classes;
 using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TalreRio.Revit.FramingExtensions4D.Classes.Utils;
 using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
-using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Add;
 using System.Xml.Serialization;
 
 namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

@@ -5,12 +5,8 @@ using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
 using TalreRio.Wpf.Controls;
 using TalreRio.Wpf.Extensions.Base;
-using TalreRio.CompoundStructureExtensions;
 using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Configs;
-using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Library;
 using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using TalreRio.Revit.Extensions;
-using TestStack.White.UIItems;
 
 namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
 {

@@ -5,14 +5,8 @@ using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
 using TalreRio.Wpf.Controls;
 using TalreRio.Wpf.Extensions.Base;
-using TalreRio.CompoundStructureExtensions;
 using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Configs;
-using TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Library;
 using TalreRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using TalreRio.Revit.Extensions;
-using TestStack.White.UIItems;
-using static TalreRio.Geometry.Objects.Sheating.SpecialLayoutV1;
-using TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.FramingDimensioning;
 using TalreRio.Revit.FramingExtensions4D.Classes;
 
 namespace TalreRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared

@@ -1,4 +1,3 @@
-using TalreRio.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 

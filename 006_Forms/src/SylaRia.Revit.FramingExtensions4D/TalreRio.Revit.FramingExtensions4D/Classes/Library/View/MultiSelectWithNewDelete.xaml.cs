@@ -1,4 +1,3 @@
-using TalreRio.Revit.FramingExtensions4D.StockUtilities;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,0 +1,9 @@
+namespace TalreRio.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public enum FrameHostType
+    {
+        WallFrame,
+        FloorFrame,
+        RoofFrame
+    }
+}

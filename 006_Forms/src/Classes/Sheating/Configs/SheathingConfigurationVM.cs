@@ -1,0 +1,6 @@
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Sheating.Configs
+{
+    public class SheathingConfigurationVM
+    {
+    }
+}

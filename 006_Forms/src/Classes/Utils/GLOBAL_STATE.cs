@@ -1,0 +1,20 @@
+namespace TalreRio.Revit.FramingExtensions4D.Classes.Utils
+{
+    /// <summary>
+    /// The frame host and the kind of tool that the running command works with.
+    /// </summary>
+    public static class GLOBAL_STATE
+    {
+        public static BuildingComponentType FRAME_HOST_TYPE = BuildingComponentType.Wall;
+        public static bool STEEL_TOOL;
+        public static bool CONCRETE_TOOL;
+
+        public static bool IsSteelTool() => STEEL_TOOL;
+
+        public static bool IsConcreteTool() => CONCRETE_TOOL;
+
+        public static bool IsRoof() => FRAME_HOST_TYPE == BuildingComponentType.Roof;
+
+        public static string GetFrameHostString() => FRAME_HOST_TYPE.ToString();
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TalreRio.CommonControls.UI.TreeConfiguration
+{
+    public class TreeConfigMainWindow : Window
+    {
+    }
+}

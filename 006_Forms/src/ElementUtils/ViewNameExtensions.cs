@@ -1,0 +1,17 @@
+using Autodesk.Revit.DB;
+
+namespace TalreRio.ElementUtils
+{
+    public static class ViewNameExtensions
+    {
+        public static void SetViewName(this View view, string name)
+        {
+            view.Name = name;
+        }
+
+        public static string GetViewName(this View view)
+        {
+            return view.Name;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace TalreRio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
+{
+    public enum ReportItemType
+    {
+        Fail
+    }
+}

@@ -1,0 +1,8 @@
+namespace TalreRio.Revit.FramingExtensions4D
+{
+    public enum UserProficiencyLevel
+    {
+        Basic,
+        Advanced
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Input;
+
+namespace TalreRio.Wpf.Extensions.Base
+{
+    public class RelayCommandWithRS : ICommand
+    {
+        private readonly Action<object> _execute;
+
+        public RelayCommandWithRS(Action<object> execute)
+        {
+            _execute = execute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { }
+            remove { }
+        }
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter) => _execute(parameter);
+    }
+}

@@ -1,0 +1,6 @@
+namespace TalreRio.Wpf.Extensions.EventsHandlers.WeakAction
+{
+    public class WeakAction<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TalreRio.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags
+{
+    public class TaggingConfiguration
+    {
+    }
+}
