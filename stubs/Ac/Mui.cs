@@ -17,7 +17,7 @@ namespace Ac.Mui
             return GetString(Assembly.GetCallingAssembly(), code, "", null, false, false);
         }
 
-        public static string GetString(Assembly assembly, string code, string defaultValue, CultureInfo culture, bool ignoreCase, bool throwOnMissing)
+        public static string GetString(Assembly assembly, string code, string defaultValue, CultureInfo culture, bool ignoreCase, bool unused)
         {
             var table = GetTable(assembly);
             if (table != null)
@@ -27,14 +27,12 @@ namespace Ac.Mui
                 if (text != null)
                     return text;
             }
-            if (throwOnMissing)
-                throw new MissingManifestResourceException(code);
             return defaultValue ?? "";
         }
 
-        public static string GetString(Assembly assembly, string name, object[] arguments, string defaultValue, CultureInfo culture, bool ignoreCase, bool throwOnMissing)
+        public static string GetString(Assembly assembly, string name, object[] arguments, string defaultValue, CultureInfo culture, bool ignoreCase, bool unused)
         {
-            var text = GetString(assembly, name, defaultValue, culture, ignoreCase, throwOnMissing);
+            var text = GetString(assembly, name, defaultValue, culture, ignoreCase, unused);
             return arguments == null ? text : string.Format(culture, text, arguments);
         }
 

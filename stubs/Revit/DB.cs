@@ -69,8 +69,6 @@ namespace Autodesk.Revit.DB
 
     public class Element
     {
-        private string _name;
-
         public Element(Document document)
         {
             Document = document;
@@ -82,11 +80,7 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public List<Parameter> Parameters { get; } = [];
 
-        public virtual string Name
-        {
-            get => _name;
-            set => _name = value;
-        }
+        public virtual string Name { get; set; }
 
         public Parameter LookupParameter(string name) => Parameters.Find(p => p.Name == name);
     }
@@ -144,7 +138,6 @@ namespace Autodesk.Revit.DB
 
     public enum WallKind
     {
-        Basic = 0,
         Curtain = 1
     }
 

@@ -16,10 +16,7 @@ namespace TalreRio.Utilities
 
         public static void DeleteFile(string path)
         {
-            if (File.Exists(path))
-            {
-                File.Delete(path);
-            }
+            File.Delete(path);
         }
 
         public static void CopyFile(string sourcePath, string destinationPath)
