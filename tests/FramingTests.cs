@@ -14,6 +14,7 @@ using TalreRio.Revit.FramingExtensions4D.Classes.Framing.Update;
 using TalreRio.Revit.FramingExtensions4D.Classes.WorkShop;
 using TalreRio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using TalreRio.Utilities.AppDomainUtils;
+using TalreRio.Utilities.SerializationUtils;
 using TalreRio.WorkshopDrawings.Assembly.Log;
 using Xunit;
 
@@ -88,6 +89,9 @@ public class FramingTests
         Assert.Equal("<None>", none.DisplayName);
         Assert.Equal("-1", none.Guid);
         Assert.Equal(Config.ConfigurationType.NONE, none.Ct);
+        var file = Path.GetTempFileName();
+        Serializer.SerializeXml(none, file);
+        Assert.Equal("<None>", ((FrameConfigurationBase)Serializer.DeserializeXml(typeof(FrameConfigurationBase), file, false, false)).DisplayName);
 
         Assert.Equal(0.14, new FrameConfigurationBaseSmartWalls("Wall", "g2", Config.ConfigurationType.WoodLog, 3, 0.14).ThicknessApi);
     }
@@ -157,12 +161,15 @@ public class FramingTests
         Assert.Equal("A-Section", view.Name);
 
         AssemblyErrorLoger.Items.Clear();
-        Assert.False(item.SetViewName(view, "Plan", "A-", true));
-        Assert.Equal("A-Plan1", view.Name);
+        Assert.False(item.SetViewName(view, "Plan", "A-"));
+        Assert.Equal("A-Section", view.Name);
         Assert.Equal([(ReportItemType.Fail, view, "Failed to set the assembly view name \"A-Plan\".")], AssemblyErrorLoger.Items);
 
-        new View(document) { Name = "A-Plan2" };
-        Assert.False(new ViewConfigItem().SetViewName(new View(document), "Plan2", "A-", true, false));
+        Assert.False(item.SetViewName(view, "Plan", "A-", true, false));
+        Assert.Equal("A-Plan 1", view.Name);
+        var next = new View(document);
+        Assert.False(item.SetViewName(next, "Plan", "A-", true, false));
+        Assert.Equal("A-Plan 2", next.Name);
         Assert.Single(AssemblyErrorLoger.Items);
     }
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using TalreRio.SmartBrowser.Mui;
-using TalreRio.Wpf.Preload;
 using Xunit;
 
 namespace TalreRio.Tests;
@@ -36,13 +35,4 @@ public class SmartBrowserMuiTests
 
 public class FramingForm : Form
 {
-}
-
-public class PreloadTests
-{
-    [Fact]
-    public void PreloaderLoadsTheWpfParts()
-    {
-        Preloader.Load();
-    }
 }

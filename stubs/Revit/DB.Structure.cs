@@ -3,6 +3,7 @@ namespace Autodesk.Revit.DB.Structure
 {
     public enum StructuralMaterialType
     {
+        Undefined = 0,
         Steel = 1,
         Wood = 3
     }

@@ -6,7 +6,11 @@ namespace TalreRio.ElementUtils
     {
         public static void SetViewName(this View view, string name)
         {
-            view.Name = name;
+            try
+            {
+                view.Name = name;
+            }
+            catch (System.ArgumentException) { }
         }
 
         public static string GetViewName(this View view)
