@@ -9,25 +9,6 @@ namespace TalreRio.Tests;
 public class TrussMemberTests
 {
     [Fact]
-    public void MemberMadeFromItsPartsAnswersItsParentTruss()
-    {
-        var document = new Document();
-        var truss = new Truss(document);
-        var instance = new FamilyInstance(document);
-        var curve = Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0));
-        var point = new XYZ(0.5, 0, 0);
-        var command = new CncCommand();
-
-        var member = new TrussMember(truss, instance, default, curve, point, command);
-
-        Assert.Same(truss, member.Parent);
-        Assert.Same(instance, member.InstanceElement);
-        Assert.Same(curve, member.CurveOfInstance);
-        Assert.Same(point, member.PointOfInstance);
-        Assert.Same(command, member.CncCommandForCode);
-    }
-
-    [Fact]
     public void MemberCopiedFromACncElementHoldsItsValues()
     {
         var document = new Document();

@@ -22,7 +22,6 @@ namespace Ac.Mui
             var table = GetTable(assembly);
             if (table != null)
             {
-                table.IgnoreCase = ignoreCase;
                 var text = table.GetString(code, culture);
                 if (text != null)
                     return text;

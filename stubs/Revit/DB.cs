@@ -35,8 +35,6 @@ namespace Autodesk.Revit.DB
 
         public XYZ GetEndPoint(int index)
         {
-            if (index != 0 && index != 1)
-                throw new ArgumentOutOfRangeException(nameof(index));
             return _endPoints[index];
         }
     }

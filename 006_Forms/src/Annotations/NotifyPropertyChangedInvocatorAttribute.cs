@@ -2,9 +2,6 @@ using System;
 
 namespace TalreRio.Revit.FramingExtensions4D.Annotations
 {
-    /// <summary>
-    /// Marks the method that raises PropertyChanged for the property named by its argument.
-    /// </summary>
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
     {

@@ -3,9 +3,6 @@ using TalreRio.Wpf.Extensions.ObservableCollections;
 
 namespace TalreRio.Revit.FramingExtensions4D.Classes.DataClasses
 {
-    /// <summary>
-    /// A tab of the framing configuration tree with the rule parameter providers it shows.
-    /// </summary>
     public class NameIRuleParameterProviderExtended
     {
         public string TAG { get; set; }

@@ -1,8 +1,5 @@
 namespace TalreRio.Revit.FramingExtensions4D.Classes.Utils
 {
-    /// <summary>
-    /// The frame host and the kind of tool that the running command works with.
-    /// </summary>
     public static class GLOBAL_STATE
     {
         public static BuildingComponentType FRAME_HOST_TYPE = BuildingComponentType.Wall;

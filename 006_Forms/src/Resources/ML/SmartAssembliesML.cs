@@ -10,9 +10,6 @@ namespace TalreRio.Revit.FramingExtensions4D.Resources.ML
         }
     }
 
-    /// <summary>
-    /// The ML codes of the smart assemblies.
-    /// </summary>
     public static class SmartAssemblies
     {
         public const string warnSettingAssemblyViewNameFailed = "warnSettingAssemblyViewNameFailed";

@@ -4,15 +4,8 @@ using TalreRio.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace TalreRio.CommonControls.UI.TreeConfiguration.Classes
 {
-    /// <summary>
-    /// A tab that the tree window can add and remove, with its images.
-    /// </summary>
     public class TreeViewTabProviderWithAddRemove : TreeViewTabProviderBase, INotifyPropertyChanged
     {
-        private readonly WeakAction<TreeViewTabProviderWithAddRemove> _addTabAction;
-        private readonly WeakAction<TreeViewTabProviderWithAddRemove> _removeTabAction;
-        private readonly WeakFunc<bool> _canAddTab;
-        private readonly WeakFunc<bool> _canRemoveTab;
         private string _tabInnerImage;
         private string _tabOutterImage;
 
@@ -23,10 +16,6 @@ namespace TalreRio.CommonControls.UI.TreeConfiguration.Classes
 
         public TreeViewTabProviderWithAddRemove(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
         {
-            _addTabAction = addTabAction;
-            _removeTabAction = removeTabAction;
-            _canAddTab = canAddTab;
-            _canRemoveTab = canRemoveTab;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

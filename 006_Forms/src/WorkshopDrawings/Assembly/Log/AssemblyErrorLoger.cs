@@ -4,9 +4,6 @@ using TalreRio.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 
 namespace TalreRio.WorkshopDrawings.Assembly.Log
 {
-    /// <summary>
-    /// The errors met while making assembly views, for the assembly error report.
-    /// </summary>
     public static class AssemblyErrorLoger
     {
         public static List<(ReportItemType Type, View View, string Message)> Items { get; } = [];

@@ -4,9 +4,6 @@ using TalreRio.Wpf.Extensions.ObservableCollections;
 
 namespace TalreRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings
 {
-    /// <summary>
-    /// An opening part whose rule parameters hold further providers in their values.
-    /// </summary>
     public class DoubleTabOpeningRuleParameterProviderBase : IRuleParameterExtendedProvider
     {
         public string TAG { get; set; }
