@@ -324,8 +324,7 @@ namespace TalreRio.Revit.FramingExtensions4D.Forms
                                                               @"Forms\Resources\Images\Tree\Common_Settings.png", "WallFraming", "OpeningFrame");
 
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), "pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\\" +
-                                                                       @"Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\\" +
-                                                              @"Forms\Resources\Images\Tree\Window_Framing.png");
+                                                                       @"Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "WindowFraming");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), "pack://application:,,,/TalreRio.Revit.FramingExtensions4D;component\\" +
                                                                      @"Forms\Resources\Images\Tree\Door_Framing.png", "DoorFraming", "DoorFraming");

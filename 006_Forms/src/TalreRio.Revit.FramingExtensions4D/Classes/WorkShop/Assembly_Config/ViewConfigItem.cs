@@ -50,7 +50,13 @@ namespace TalreRio.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(ReportItemType.Fail, view,
+                            String.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                return false;
+            }
             return true;
         }
     }
