@@ -434,8 +434,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         {
             // Provjera dozvola za pisanje u folder
             string AppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ApplicationDataApp = Path.Combine(Utilities.Properties.Resources.ApplicationData_ProductG40, Utilities.Properties.Resources.ApplicationData_SubProductG40);
-            string ApplicationDataFolder = Path.Combine(AppDataFolder, ApplicationDataApp);
+            string ApplicationDataFolder = GetApplicationDataAndToolFolder();
             string testPath = ApplicationDataFolder + "\\test_Permissions.txt";
 
             if (Directory.Exists(ApplicationDataFolder))
@@ -513,6 +512,10 @@ namespace TalreRio.Utilities.AppDomainUtils
                     return false;
                 }
             }
+            else
+            {
+                return false;
+            }
             return true;
         }
 
@@ -530,7 +533,7 @@ namespace TalreRio.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }

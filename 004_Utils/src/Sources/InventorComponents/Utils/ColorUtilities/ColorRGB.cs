@@ -58,6 +58,7 @@ namespace TalreRio.Utilities.ColorUtilities
 
                 switch (sextant)
                 {
+                    case 6:
                     case 0:
                         r = v;
                         g = mid1;
