@@ -20,22 +20,22 @@ namespace TalreRio.Revit.FramingExtensions4D.Classes.WorkShop
                 {
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        String tmpname = name;
-                        String tmpname2 = tmpname;
-                        while (tmpname2.Length > 1 && char.IsDigit(tmpname2[tmpname2.Length - 1]))
-                            tmpname2 = tmpname2.Substring(0, tmpname2.Length - 1);
+                        String candidateName = name;
+                        String baseName = candidateName;
+                        while (baseName.Length > 1 && char.IsDigit(baseName[baseName.Length - 1]))
+                            baseName = baseName.Substring(0, baseName.Length - 1);
                         for (int i = 1; i <= 50; i++)
                         {
                             try
                             {
-                                view.SetViewName(viewNamePrefix + tmpname);
-                                if (view.GetViewName() == viewNamePrefix + tmpname)
+                                view.SetViewName(viewNamePrefix + candidateName);
+                                if (view.GetViewName() == viewNamePrefix + candidateName)
                                     break;
-                                if (tmpname2[tmpname2.Length - 1] != ' ')
-                                    tmpname2 += ' ';
-                                tmpname = tmpname2 + i.ToString();
+                                if (baseName[baseName.Length - 1] != ' ')
+                                    baseName += ' ';
+                                candidateName = baseName + i.ToString();
                             }
-                            catch { tmpname = name + i.ToString(); }
+                            catch { candidateName = name + i.ToString(); }
                         }
                     }
                     else
