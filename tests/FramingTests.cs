@@ -69,11 +69,11 @@ public class FramingTests
 
         Assert.Equal(("2x4", "Stud", "u1", 0.1, 0.3), (fromCommon.TypeName, fromCommon.TypeFamilyName, fromCommon.TypeUID, fromCommon.Width, fromCommon.Depth));
         Assert.Equal(0.2, fromSerialized.Width);
-        Assert.True(fromCommon.IsEqaulTo(serialized));
-        Assert.True(fromSerialized.IsEqaulTo(common));
-        Assert.False(fromValues.IsEqaulTo(common));
-        Assert.False(fromCommon.IsEqaulTo((CommonTypeInfoBase)null));
-        Assert.False(fromCommon.IsEqaulTo((SerializedType)null));
+        Assert.True(fromCommon.IsEqualTo(serialized));
+        Assert.True(fromSerialized.IsEqualTo(common));
+        Assert.False(fromValues.IsEqualTo(common));
+        Assert.False(fromCommon.IsEqualTo((CommonTypeInfoBase)null));
+        Assert.False(fromCommon.IsEqualTo((SerializedType)null));
     }
 
     [Fact]

@@ -35,22 +35,22 @@ namespace TalreRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
             Depth = depth;
         }
 
-        public bool IsEqaulTo(CommonTypeInfoBase commonTypeInfo)
+        public bool IsEqualTo(CommonTypeInfoBase commonTypeInfo)
         {
             if (commonTypeInfo != null
                 && commonTypeInfo.TypeName == TypeName
                 && commonTypeInfo.TypeFamilyName == TypeFamilyName
-                & commonTypeInfo.TypeUID == TypeUID)
+                && commonTypeInfo.TypeUID == TypeUID)
                 return true;
             return false;
         }
 
-        public bool IsEqaulTo(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public bool IsEqualTo(OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
         {
-            if ((object)commonTypeInfo != null
+            if (commonTypeInfo != null
                 && commonTypeInfo.TypeName == TypeName
                 && commonTypeInfo.TypeFamilyName == TypeFamilyName
-                & commonTypeInfo.TypeUID == TypeUID)
+                && commonTypeInfo.TypeUID == TypeUID)
                 return true;
             return false;
         }
