@@ -10,15 +10,13 @@ public static class SmartBrowserMui
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string mlCode, string defaultValue = "")
     {
-        var result = Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
-        return result;
+        return Ac.Mui.Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string name, object[] arguments)
     {
-        var result = Ac.Mui.Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, null, null, false, false);
-        return result;
+        return Ac.Mui.Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, null, null, false, false);
     }
 
     public static void SetControlsText(Control container)

@@ -59,8 +59,7 @@ namespace TalreRio.Utilities.AppDomainUtils
             string AppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string ApplicationData_ProductG40 = Utilities.Properties.Resources.ApplicationData_ProductG40;
             ApplicationData_ProductG40 = ConfigAppDomain.GetValue("ApplicationData_ProductG40", ApplicationData_ProductG40);
-            string ApplicationData_ProductG40Component = toolName;
-            string ApplicationDataApp = Path.Combine(ApplicationData_ProductG40, ApplicationData_ProductG40Component);
+            string ApplicationDataApp = Path.Combine(ApplicationData_ProductG40, toolName);
             //------------------------------------------------------------------
             string path = Path.Combine(AppDataFolder, ApplicationDataApp);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path))
@@ -73,9 +72,8 @@ namespace TalreRio.Utilities.AppDomainUtils
 
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
-            var d = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData),
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                 t4rName, toolWithVersionName);
-            return d;
         }
 
         public static string GetApplicationData()

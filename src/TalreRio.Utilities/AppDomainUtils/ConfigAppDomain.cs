@@ -13,7 +13,7 @@ namespace TalreRio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.LibraryPathFull", "");
         }
         public static void SetComponentLibaryPath(string path)
         {
@@ -27,7 +27,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.LibraryPath", "");
         }
         public static void SetComponentLibaryPathDomain(string path)
         {
@@ -43,7 +43,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("TalreRio.Domain.LibraryPath", "").ToString();
+                return GetValue("TalreRio.Domain.LibraryPath", "");
             }
             catch
             {
@@ -54,7 +54,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -158,7 +158,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         }
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -166,11 +166,11 @@ namespace TalreRio.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.ActiveFunction", "");
         }
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.ComponentName", "tools4revit");
         }
         public static void SetDisplayVersion(string displayVersion)
         {
@@ -178,7 +178,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.DisplayVersion", "");
         }
         public static void SetComponentProgramDataForlder(string programDataForlder)
         {
@@ -186,7 +186,7 @@ namespace TalreRio.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsG40.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsG40.ProgramDataForlder", "");
         }
         public static void ShowHelp()
         {
