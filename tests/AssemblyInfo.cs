@@ -1,4 +1,4 @@
 using Xunit;
 
-// The jobs keep their settings in the application domain and in static state, as in Revit.
+// The add-in keeps its settings in the application domain and in static state, as in Revit.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
