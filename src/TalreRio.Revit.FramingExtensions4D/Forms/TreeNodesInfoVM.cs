@@ -1223,18 +1223,18 @@ namespace TalreRio.Revit.FramingExtensions4D.Forms
             {
                 if (treeTabs != null)
                 {
-                    foreach (NameIRuleParameterProviderExtended parts in treeTabs)
+                    foreach (NameIRuleParameterProviderExtended treeTab in treeTabs)
                     {
                         try
                         {
-                            if (parts?.RuleParamProvider != null)
+                            if (treeTab?.RuleParamProvider != null)
                             {
-                                if (parts.TAG != "DetailsOnHorElements"
-                                    && parts.TAG != "VerHoleElements"
-                                    && parts.TAG != "DetailsOnStud"
-                                && parts.TAG != "AdditionalDetails"
-                                 && parts.TAG != "HorAdditionalElements")
-                                    foreach (var part in parts.RuleParamProvider)
+                                if (treeTab.TAG != "DetailsOnHorElements"
+                                    && treeTab.TAG != "VerHoleElements"
+                                    && treeTab.TAG != "DetailsOnStud"
+                                && treeTab.TAG != "AdditionalDetails"
+                                 && treeTab.TAG != "HorAdditionalElements")
+                                    foreach (var part in treeTab.RuleParamProvider)
                                     {
                                         if (part.TAG != "CustomDisplayName")
                                         {
@@ -1261,38 +1261,38 @@ namespace TalreRio.Revit.FramingExtensions4D.Forms
                                                     }
                                                 }
                                             }
-                                            if (part is DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase base2)
+                                            if (part is DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                             {
                                                 try
                                                 {
-                                                    foreach (var part2 in base2.RuleParameters)
+                                                    foreach (var ruleParameter in doubleTabProvider.RuleParameters)
                                                     {
-                                                        var list = part2.ValueObject as Wpf.Extensions.ObservableCollections.ObservableCollectionEx<DefaultConfig.IRuleParameterExtendedProvider>;
+                                                        var list = ruleParameter.ValueObject as Wpf.Extensions.ObservableCollections.ObservableCollectionEx<DefaultConfig.IRuleParameterExtendedProvider>;
                                                         if (list != null)
                                                         {
-                                                            foreach (var part3 in list)
+                                                            foreach (var listPart in list)
                                                             {
-                                                                if (part3 != null)
+                                                                if (listPart != null)
                                                                 {
-                                                                    if (part3.TAG != "CustomHeaderSill"
-                                                                        && part3.TAG != "CustomDisplayName")
+                                                                    if (listPart.TAG != "CustomHeaderSill"
+                                                                        && listPart.TAG != "CustomDisplayName")
                                                                     {
-                                                                        var tabName = GetTabName(this.Ct, part3.TAG, part3.GroupName, part3.StudsType, mt);
-                                                                        var noggingInfo = part3 as DefaultConfig.ViewModel.NoggingInfoVM;
+                                                                        var tabName = GetTabName(this.Ct, listPart.TAG, listPart.GroupName, listPart.StudsType, mt);
+                                                                        var noggingInfo = listPart as DefaultConfig.ViewModel.NoggingInfoVM;
                                                                         if (noggingInfo != null)
                                                                         {
-                                                                            part3.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
+                                                                            listPart.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfo.Index);
                                                                         }
                                                                         else
                                                                         {
-                                                                            var noggingBlock = part3 as DefaultConfig.ViewModel.Noggings.NoggingBlockVm;
+                                                                            var noggingBlock = listPart as DefaultConfig.ViewModel.Noggings.NoggingBlockVm;
                                                                             if (noggingBlock != null)
                                                                             {
-                                                                                part3.DisplayName = tabName + noggingBlock.GetIndexString();
+                                                                                listPart.DisplayName = tabName + noggingBlock.GetIndexString();
                                                                             }
                                                                             else
                                                                             {
-                                                                                part3.DisplayName = tabName;
+                                                                                listPart.DisplayName = tabName;
                                                                             }
                                                                         }
 
