@@ -60,7 +60,7 @@ namespace Tallenex.Revit.Framing4D.UI.ViewModels
 
         public static FrameConfigurationBase GetNone()
         {
-            return new FrameConfigurationBase(GetNoneString(), "-1", Config.ConfigurationType.NONE, 0);
+            return new FrameConfigurationBase(GetNoneString(), "-1", Config.ConfigurationType.NONE, (int)StructuralMaterialType.Undefined);
         }
 
         public static string GetNoneString()
